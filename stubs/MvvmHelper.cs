@@ -27,7 +27,7 @@ namespace Travelport.MvvmHelper
 
 		public bool CanExecute(object parameter)
 		{
-			return canExecute == null || canExecute(parameter);
+			return canExecute(parameter);
 		}
 
 		public void Execute(object parameter)
