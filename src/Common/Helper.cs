@@ -18,11 +18,10 @@ namespace EvtaLin.Common
 		{
 			// Stays null when the connection factory is not a GalileoDesktopFactory.
 			BookingFile bf = null;
-			var te = UIHelper.Instance.CurrentTEControl;
-			GalileoDesktopFactory tack = te.Connection.CommunicationFactory as GalileoDesktopFactory;
-			if (tack != null)
+			GalileoDesktopFactory factory = UIHelper.Instance.CurrentTEControl.Connection.CommunicationFactory as GalileoDesktopFactory;
+			if (factory != null)
 			{
-				bf = tack.RetrieveCurrentBookingFile();
+				bf = factory.RetrieveCurrentBookingFile();
 			}
 			return bf;
 		}
