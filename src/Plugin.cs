@@ -24,7 +24,7 @@ namespace EvtaLin
 		Build = "Build version of Smartpoint application"
 	)
 	]
-	public class Plugin : Travelport.Smartpoint.Common.HostPlugin
+	public class Plugin : HostPlugin
 	{
 		/// <summary>
 		/// Created in Execute; the terminal handlers dereference it, so Execute must run before any
