@@ -18,7 +18,7 @@ namespace EvtaLin.Common
 		{
 			// Stays null when the connection factory is not a GalileoDesktopFactory.
 			BookingFile bf = null;
-			GalileoDesktopFactory factory = UIHelper.Instance.CurrentTEControl.Connection.CommunicationFactory as GalileoDesktopFactory;
+			GalileoDesktopFactory factory = GetDesktopFactory();
 			if (factory != null)
 			{
 				bf = factory.RetrieveCurrentBookingFile();
